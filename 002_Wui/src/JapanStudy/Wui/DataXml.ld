@@ -1,0 +1,1 @@
+SZsqAQ2yidnwAeqaF8ySXQ==
