@@ -168,7 +168,7 @@ namespace JapanStudy.Wui
 		private System.Windows.Forms.MenuItem menuItem2;
 		private Data.DataBase db=new JapanStudy.Data.DataBase();
 		private System.Windows.Forms.MenuItem menuItem3;
-        private System.Windows.Forms.IContainer components;
+        private System.ComponentModel.IContainer components;
 		private ComboBox cmbPag;
 		private Label label1;
 		private FilesEncrypt fe=null;
