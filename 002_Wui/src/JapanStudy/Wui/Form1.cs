@@ -2676,7 +2676,7 @@ namespace JapanStudy.Wui
 			if(!this.treeViewSelected.SelectedNode.Text.Equals("请选择单词类型")
 				&&!this.treeViewSelected.SelectedNode.Text.Equals("请选择课程"))
 			{
-				this.treeViewSelected.Nodes[1].Nodes.Remove(this.treeViewSelected.SelectedNode);
+				this.treeViewSelected.SelectedNode.Remove();
 			}
 			else
 				MessageBox.Show("该节点不能删除");
