@@ -592,6 +592,7 @@ namespace JapanStudy.Wui
 			this.Tablesson.SelectedIndexChanged += new System.EventHandler(this.Tablesson_SelectedIndexChanged);
 			this.Tablesson.LostFocus += new System.EventHandler(this.Tablesson_LostFocus);
 			this.Tablesson.SelectionChangeCommitted += new System.EventHandler(this.Tablesson_SelectionChangeCommitted);
+			this.Tablesson.SelectionChangeCommitted += new System.EventHandler(this.Tab_SelectionChangeCommitted);
 			// 
 			// cbb
 			// 
@@ -605,6 +606,7 @@ namespace JapanStudy.Wui
 			this.cbb.SelectedIndexChanged += new System.EventHandler(this.cbb_SelectedIndexChanged);
 			this.cbb.LostFocus += new System.EventHandler(this.cbb_LostFocus);
 			this.cbb.SelectionChangeCommitted += new System.EventHandler(this.cbb_SelectionChangeCommitted);
+			this.cbb.SelectionChangeCommitted += new System.EventHandler(this.Tab_SelectionChangeCommitted);
 			// 
 			// dataGridTab
 			// 
