@@ -1,0 +1,74 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using JapanStudy.Modle;
+using JapanStudy.ReaderOrWrit;
+using JapanStudy.Wui;
+using Xunit;
+using static JapanStudy.Tests.Ui;
+
+namespace JapanStudy.Tests
+{
+    public class EntryTests
+    {
+        private static void Trees()
+        {
+            FilesEncrypt fe = new FilesEncrypt(Child.Dir);
+            fe.WriterTree(new[] { "名词\u001E", "动词" });
+            fe.WriterTreeLesson(new[] { "第1课\u001E", "第2课" });
+        }
+
+        private static void Pick(ComboBox list, int index)
+        {
+            list.SelectedIndex = index;
+            Call(list, "OnSelectionChangeCommitted", EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void Entry_ListsPickTypeAndLesson_TabMovesCells_SavedWordIsKeptAfterRestart() => Child.Run(() =>
+        {
+            Reset();
+            Trees();
+            using (Dialogs d = new Dialogs())
+            {
+                Form1 form = Start(d);
+                Tab(form, 1);
+                DataGrid grid = Get<DataGrid>(form, "dataGridTab");
+                DataTable entry = (DataTable)grid.DataSource;
+                entry.Rows.Add("いぬ", "犬", "狗", null, null, 2, "");
+                grid.Focus();
+                grid.CurrentCell = new DataGridCell(0, 3);
+                Application.DoEvents();
+                ComboBox types = Get<ComboBox>(form, "cbb");
+                Assert.True(types.Visible);
+                Assert.Equal(new object[] { "名词", "动词" }, types.Items.Cast<object>());
+                Pick(types, 1);
+                Assert.Equal("动词", entry.Rows[0][3]);
+
+                grid.CurrentCell = new DataGridCell(0, 4);
+                Application.DoEvents();
+                ComboBox lessons = Get<ComboBox>(form, "Tablesson");
+                Assert.True(lessons.Visible);
+                Pick(lessons, 1);
+                Assert.Equal("第2课", entry.Rows[0][4]);
+
+                TextBox cell = ((DataGridTextBoxColumn)grid.TableStyles[0].GridColumnStyles[5]).TextBox;
+                grid.CurrentCell = new DataGridCell(0, 5);
+                Call(cell, "OnKeyDown", new KeyEventArgs(Keys.Tab));
+                Assert.Equal(new DataGridCell(0, 6), grid.CurrentCell);
+
+                Click(form, "btnSave");
+                Assert.Equal(new[] { "注册（未注册版只能保存100个单词）", "注册（未注册版只能保存100个单词）", "未注册版只能输入100个单词行", "单词行保存成功！" }, d.Texts);
+                Assert.Equal(0, entry.Rows.Count);
+                form.Close();
+
+                form = Start(d);
+                DataRow word = ((DataTable)Get<DataGrid>(form, "dgShow").DataSource).Rows[0];
+                Assert.Equal(new object[] { 1, "いぬ", "犬", "狗", "动词", "第2课", 2, "" }, word.ItemArray);
+                form.Dispose();
+            }
+        });
+    }
+}
