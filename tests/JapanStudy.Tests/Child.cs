@@ -54,6 +54,12 @@ namespace JapanStudy.Tests
         public static int Main(string[] args)
         {
             inside = true;
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (s, e) =>
+            {
+                Console.WriteLine(e.Exception);
+                Environment.Exit(1);
+            };
             int dot = args[0].LastIndexOf('.');
             Type type = typeof(Child).Assembly.GetType(args[0].Substring(0, dot));
             try

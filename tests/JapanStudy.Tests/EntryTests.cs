@@ -70,5 +70,56 @@ namespace JapanStudy.Tests
                 form.Dispose();
             }
         });
+
+        [Fact]
+        public void Entry_SaveRefusesARowWithEmptyAudioOrRequiredField() => Child.Run(() =>
+        {
+            Reset();
+            using (Dialogs d = new Dialogs())
+            {
+                Form1 form = Start(d);
+                Tab(form, 1);
+                DataTable entry = (DataTable)Get<DataGrid>(form, "dataGridTab").DataSource;
+                Click(form, "btnSave");
+                entry.Rows.Add("いぬ", "犬", "狗", "名词", "第1课", null, "");
+                Click(form, "btnSave");
+                entry.Rows[0][5] = 2;
+                entry.Rows.Add("", "", "猫", "名词", "第1课", 1, "");
+                Click(form, "btnSave");
+                entry.Rows[1][0] = "ねこ";
+                entry.Rows[1][2] = "";
+                Click(form, "btnSave");
+                entry.Rows[1][2] = "猫";
+                entry.Rows[1][4] = "";
+                Click(form, "btnSave");
+                Assert.Equal(new[] { "没有要存储的单词行！", "第1行：音型不能为空！", "第2行：假名不能为空", "第2行：汉语意思不能为空", "第2行：不能为空" }, d.Texts.Skip(1));
+                Assert.Equal(0, ((DataTable)Get<DataGrid>(form, "dgShow").DataSource).Rows.Count);
+                form.Dispose();
+            }
+        });
+
+        [Fact]
+        public void Entry_UnregisteredSavesUpTo100WordsOnly() => Child.Run(() =>
+        {
+            Reset();
+            Words(Enumerable.Range(1, 98).Select(i => Word("ことば" + i, "", "词" + i, "名词", "第1课", 0)).ToArray());
+            using (Dialogs d = new Dialogs())
+            {
+                Form1 form = Start(d);
+                Tab(form, 1);
+                DataTable entry = (DataTable)Get<DataGrid>(form, "dataGridTab").DataSource;
+                DataTable words = (DataTable)Get<DataGrid>(form, "dgShow").DataSource;
+                entry.Rows.Add("いぬ", "犬", "狗", "名词", "第1课", 2, "");
+                entry.Rows.Add("ねこ", "猫", "猫", "名词", "第1课", 1, "");
+                Click(form, "btnSave");
+                Assert.Equal(100, words.Rows.Count);
+                entry.Rows.Add("とり", "鳥", "鸟", "名词", "第1课", 0, "");
+                Click(form, "btnSave");
+                Assert.Equal(100, words.Rows.Count);
+                Assert.Equal(1, entry.Rows.Count);
+                Assert.Equal("未注册版只能输入100个单词行", d.Texts.Last());
+                form.Dispose();
+            }
+        });
     }
 }
