@@ -37,12 +37,12 @@ namespace JapanStudy.Tests
             DataBase db = new DataBase();
             DataTable words = db.GetAll(Child.Dir);
             foreach (string text in new[] { "100%", "it's", "[x]*" })
-                Assert.Equal(1, db.GetByAll(words, "汉语意思", text).DefaultView.Count);
+                Assert.Single(db.GetByAll(words, "汉语意思", text).DefaultView);
             words.DefaultView.RowFilter = "1=1";
             db.GetSelectTable(words, " and 日语汉字<>''");
             db.GetSelectTable(words, " and 日语汉字<>''");
             Assert.Equal("1=1 and 日语汉字<>''", words.DefaultView.RowFilter);
-            Assert.Equal(1, words.DefaultView.Count);
+            Assert.Single(words.DefaultView);
             db.GetReplace(words);
             Assert.Equal(4, words.DefaultView.Count);
         });
