@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using JapanStudy.Modle;
-using JapanStudy.ReaderOrWrit;
 using JapanStudy.Wui;
 using Xunit;
 using static JapanStudy.Tests.Ui;
@@ -12,13 +11,6 @@ namespace JapanStudy.Tests
 {
     public class EntryTests
     {
-        private static void Trees()
-        {
-            FilesEncrypt fe = new FilesEncrypt(Child.Dir);
-            fe.WriterTree(new[] { "名词\u001E", "动词" });
-            fe.WriterTreeLesson(new[] { "第1课\u001E", "第2课" });
-        }
-
         private static void Pick(ComboBox list, int index)
         {
             list.SelectedIndex = index;
@@ -30,10 +22,10 @@ namespace JapanStudy.Tests
         public void Entry_ListsPickTypeAndLesson_TabMovesCells_SavedWordIsKeptAfterRestart() => Child.Run(() =>
         {
             Reset();
-            Trees();
+            Trees(new[] { "名词", "动词" }, "第1课", "第2课");
             using (Dialogs d = new Dialogs())
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Tab(form, 1);
                 DataGrid grid = Get<DataGrid>(form, "dataGridTab");
                 DataTable entry = (DataTable)grid.DataSource;
@@ -64,7 +56,7 @@ namespace JapanStudy.Tests
                 Assert.Equal(0, entry.Rows.Count);
                 form.Close();
 
-                form = Start(d);
+                form = Start();
                 DataRow word = ((DataTable)Get<DataGrid>(form, "dgShow").DataSource).Rows[0];
                 Assert.Equal(new object[] { 1, "いぬ", "犬", "狗", "动词", "第2课", 2, "" }, word.ItemArray);
                 form.Dispose();
@@ -77,7 +69,7 @@ namespace JapanStudy.Tests
             Reset();
             using (Dialogs d = new Dialogs())
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Tab(form, 1);
                 DataTable entry = (DataTable)Get<DataGrid>(form, "dataGridTab").DataSource;
                 Click(form, "btnSave");
@@ -105,7 +97,7 @@ namespace JapanStudy.Tests
             Words(Enumerable.Range(1, 98).Select(i => Word("ことば" + i, "", "词" + i, "名词", "第1课", 0)).ToArray());
             using (Dialogs d = new Dialogs())
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Tab(form, 1);
                 DataTable entry = (DataTable)Get<DataGrid>(form, "dataGridTab").DataSource;
                 DataTable words = (DataTable)Get<DataGrid>(form, "dgShow").DataSource;

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using JapanStudy.ReaderOrWrit;
 using JapanStudy.Wui;
 using Xunit;
 using static JapanStudy.Tests.Ui;
@@ -11,10 +10,8 @@ namespace JapanStudy.Tests
     {
         private static Form1 Exam(Dialogs d, int way)
         {
-            FilesEncrypt fe = new FilesEncrypt(Child.Dir);
-            fe.WriterTree(new[] { "名词\u001E", "动词" });
-            fe.WriterTreeLesson(new[] { "第1课" });
-            Form1 form = Start(d);
+            Trees(new[] { "名词", "动词" }, "第1课");
+            Form1 form = Start();
             Tab(form, 3);
             TreeView tree = Get<TreeView>(form, "treeViewSelected");
             tree.SelectedNode = tree.Nodes[0].Nodes[way];

@@ -17,7 +17,7 @@ namespace JapanStudy.Tests
             Reset();
             using (Dialogs d = new Dialogs())
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Tab(form, 4);
                 Assert.StartsWith("    1、软件考虑到", Get<Label>(form, "lblIntroduce").Text);
                 string page = Field<AxSHDocVw.AxWebBrowser>(form, "awbhellp").Text;
@@ -40,7 +40,7 @@ namespace JapanStudy.Tests
                 .On<Form2>(f => { Get<TextBox>(f, "txtName").Text = "名词"; Click(f, "btnOK"); })
                 .On<Form2>(f => { Get<TextBox>(f, "txtName").Text = "第1课"; Click(f, "btnOK"); }))
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Tab(form, 3);
                 TreeView tree = Get<TreeView>(form, "treeViewSelected");
                 tree.SelectedNode = tree.Nodes[1];

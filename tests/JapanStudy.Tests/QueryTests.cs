@@ -1,7 +1,6 @@
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using JapanStudy.ReaderOrWrit;
 using JapanStudy.Wui;
 using Xunit;
 using static JapanStudy.Tests.Ui;
@@ -15,9 +14,7 @@ namespace JapanStudy.Tests
             Words(Word("ねこ", "猫", "猫", "名词", "第1课", 1),
                   Word("いぬ", "犬", "狗", "名词", "第2课", 2),
                   Word("たべる", "食べる", "吃", "动词", "第2课", 2));
-            FilesEncrypt fe = new FilesEncrypt(Child.Dir);
-            fe.WriterTree(new[] { "名词\u001E", "动词" });
-            fe.WriterTreeLesson(new[] { "第1课\u001E", "第2课" });
+            Trees(new[] { "名词", "动词" }, "第1课", "第2课");
         }
 
         private static string[] Query(Form1 form, string box, string button, string text)
@@ -35,7 +32,7 @@ namespace JapanStudy.Tests
             Three();
             using (Dialogs d = new Dialogs())
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Assert.Equal(new[] { "ねこ" }, Query(form, "txtJiaMing", "btnJiaMing", "ね"));
                 Assert.Equal(new[] { "ねこ" }, Query(form, "txtJiaMing", "btnJiaMing", " "));
                 Assert.Equal(new[] { "たべる" }, Query(form, "txtJapanZi", "btnJapanZi", "食"));
@@ -63,14 +60,14 @@ namespace JapanStudy.Tests
                 Click(f, "btnUpdata");
             }))
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 DataGrid grid = Get<DataGrid>(form, "dgShow");
                 grid.CurrentCell = new DataGridCell(1, 0);
                 Call(grid, "OnDoubleClick", System.EventArgs.Empty);
                 Assert.Equal(new[] { "いぬ", "犬", "狗", "名词", "第2课", "2" }, shown);
                 form.Close();
 
-                form = Start(d);
+                form = Start();
                 DataRow word = ((DataTable)Get<DataGrid>(form, "dgShow").DataSource).Rows[1];
                 Assert.Equal(new object[] { 2, "いぬ", "犬", "小狗", "名词", "第1课", 0, "" }, word.ItemArray);
                 form.Dispose();
@@ -91,7 +88,7 @@ namespace JapanStudy.Tests
                 Click(f, "btnCancel");
             }))
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 DataGrid grid = Get<DataGrid>(form, "dgShow");
                 Call(grid, "OnDoubleClick", System.EventArgs.Empty);
                 Assert.True(open);

@@ -28,7 +28,7 @@ namespace JapanStudy.Tests
                 Click(f, "btnCancel");
             }))
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Assert.Equal(new[] { "注册（未注册版只能保存100个单词）", "注册码错误！", "注册码错误！", "注册码错误！" }, d.Texts);
                 Assert.Equal(new RowWord().GetDiskVolumeSerialNumber(), machine);
                 Assert.True(openAfterWrongCodes);
@@ -45,7 +45,7 @@ namespace JapanStudy.Tests
             File.Delete(Path.Combine(Child.Dir, "RegFile.ld"));
             using (Dialogs d = new Dialogs())
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Assert.Equal("没有找到RegFile文件或文件读取失败", d.Texts[0]);
                 form.Dispose();
             }

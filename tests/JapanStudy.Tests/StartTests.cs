@@ -1,6 +1,5 @@
 using System.Data;
 using System.Windows.Forms;
-using JapanStudy.ReaderOrWrit;
 using JapanStudy.Wui;
 using Xunit;
 using static JapanStudy.Tests.Ui;
@@ -15,12 +14,10 @@ namespace JapanStudy.Tests
             Reset();
             for (int i = 0; i < 101; i++)
                 Words(Word("ねこ" + i, "猫", "猫" + i, "名词", "第1课", 1));
-            FilesEncrypt fe = new FilesEncrypt(Child.Dir);
-            fe.WriterTree(new[] { "名词\u001E", "动词|自动词-他动词" });
-            fe.WriterTreeLesson(new[] { "第1课" });
+            Trees(new[] { "名词", "动词|自动词-他动词" }, "第1课");
             using (Dialogs d = new Dialogs())
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Assert.Equal(new[] { "注册（未注册版只能保存100个单词）" }, d.Texts);
                 DataTable dts = (DataTable)Get<DataGrid>(form, "dgShow").DataSource;
                 Assert.Equal(101, dts.Rows.Count);

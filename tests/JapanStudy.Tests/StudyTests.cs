@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using JapanStudy.ReaderOrWrit;
 using JapanStudy.Wui;
 using Xunit;
 using static JapanStudy.Tests.Ui;
@@ -21,12 +20,10 @@ namespace JapanStudy.Tests
             Words(new JapanStudy.Modle.ModleWord("ねこ", "猫", "猫", "名词", "第1课", 1, "动物"),
                   Word("いぬ", "", "狗", "名词", "第1课", 0),
                   Word("たべる", "食べる", "吃", "动词", "第2课", 9));
-            FilesEncrypt fe = new FilesEncrypt(Child.Dir);
-            fe.WriterTree(new[] { "名词\u001E", "动词" });
-            fe.WriterTreeLesson(new[] { "第1课\u001E", "第2课\u001E", "第3课" });
+            Trees(new[] { "名词", "动词" }, "第1课", "第2课", "第3课");
             using (Dialogs d = new Dialogs())
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Tab(form, 2);
                 TreeView tree = Get<TreeView>(form, "trvStudy");
                 tree.SelectedNode = tree.Nodes[1].Nodes[0];

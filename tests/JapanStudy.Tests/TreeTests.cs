@@ -33,7 +33,7 @@ namespace JapanStudy.Tests
             d.On<Form2>(f => { Get<TextBox>(f, "txtName").Text = "副词"; Click(f, "btnCancel"); });
             using (d)
             {
-                Form1 form = Start(d);
+                Form1 form = Start();
                 Tab(form, 3);
                 TreeView tree = Get<TreeView>(form, "treeViewSelected");
                 Menu(form, tree.Nodes[1], "menuItem1");
@@ -65,7 +65,7 @@ namespace JapanStudy.Tests
                 Assert.Equal(new[] { "第1课" }, Texts(study.Nodes[1].Nodes));
                 form.Close();
 
-                form = Start(d);
+                form = Start();
                 tree = Get<TreeView>(form, "treeViewSelected");
                 Assert.Equal(new[] { "名词类", "动词(他动词)" }, Texts(tree.Nodes[1].Nodes));
                 Assert.Equal(new[] { "第1课" }, Texts(tree.Nodes[2].Nodes));

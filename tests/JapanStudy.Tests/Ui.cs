@@ -89,7 +89,16 @@ namespace JapanStudy.Tests
             return new ModleWord(kana, kanji, meaning, type, lesson, audio, "");
         }
 
-        public static Form1 Start(Dialogs dialogs)
+        /// <summary>Saves the word-type and lesson trees as Form1_Closing hands them to FilesEncrypt.</summary>
+        public static void Trees(string[] types, params string[] lessons)
+        {
+            FilesEncrypt fe = new FilesEncrypt(Child.Dir);
+            fe.WriterTree(string.Join("\u001E,", types).Split(','));
+            fe.WriterTreeLesson(string.Join("\u001E,", lessons).Split(','));
+        }
+
+        /// <summary>Opens the main window as Main does; a Dialogs must be answering.</summary>
+        public static Form1 Start()
         {
             Form1 form = new Form1();
             form.Show();
