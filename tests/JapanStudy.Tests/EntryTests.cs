@@ -64,7 +64,7 @@ namespace JapanStudy.Tests
         });
 
         [Fact]
-        public void Entry_SaveRefusesARowWithEmptyAudioOrRequiredField() => Child.Run(() =>
+        public void Entry_NoTypesOrLessonsOpenNoList_SaveRefusesARowWithEmptyAudioOrRequiredField() => Child.Run(() =>
         {
             Reset();
             using (Dialogs d = new Dialogs())
@@ -74,6 +74,12 @@ namespace JapanStudy.Tests
                 DataTable entry = (DataTable)Get<DataGrid>(form, "dataGridTab").DataSource;
                 Click(form, "btnSave");
                 entry.Rows.Add("いぬ", "犬", "狗", "名词", "第1课", null, "");
+                DataGrid grid = Get<DataGrid>(form, "dataGridTab");
+                grid.Focus();
+                grid.CurrentCell = new DataGridCell(0, 3);
+                grid.CurrentCell = new DataGridCell(0, 4);
+                Application.DoEvents();
+                Assert.False(Get<ComboBox>(form, "cbb").Visible || Get<ComboBox>(form, "Tablesson").Visible);
                 Click(form, "btnSave");
                 entry.Rows[0][5] = 2;
                 entry.Rows.Add("", "", "猫", "名词", "第1课", 1, "");

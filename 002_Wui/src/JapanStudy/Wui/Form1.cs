@@ -3076,6 +3076,7 @@ namespace JapanStudy.Wui
 		#region 录入表filter点击事件
 		private void TextBox_GotFocus(object sender, System.EventArgs e)
 		{
+			if(cbb.SelectedItem==null) return;
 			rowType=dataGridTab.CurrentRowIndex;
 			cbbText=cbb.SelectedItem.ToString();
 			this.cbb.Location=((TextBox)sender).Location;
@@ -3087,6 +3088,7 @@ namespace JapanStudy.Wui
 		}
 		private void TextBox_GotFocus_1(object sender, System.EventArgs e)
 		{
+			if(Tablesson.SelectedItem==null) return;
 			rowlesson=dataGridTab.CurrentRowIndex;
 			TablessonText=Tablesson.SelectedItem.ToString();
 			this.Tablesson.Location=((TextBox)sender).Location;
