@@ -81,6 +81,28 @@ namespace JapanStudy.Tests
         });
 
         [Fact]
+        public void Exam_ReturningToTheTab_KeepsTheChosenWay() => Child.Run(() =>
+        {
+            Reset();
+            Words(new[] { Word("これ", "", "这个", "名词", "第1课", 0) }
+                .Concat(Enumerable.Range(1, 14).Select(i => Word("じ" + i, "字" + i, "字" + i, "名词", "第1课", 0))).ToArray());
+            using (Dialogs d = new Dialogs())
+            {
+                Form1 form = Exam(d, 5);
+                Tab(form, 0);
+                Tab(form, 3);
+                Assert.Equal(2, Get<ComboBox>(form, "cmbPag").Items.Count);
+                Assert.Equal("字1：", Get<Label>(form, "lblname1").Text);
+                Assert.True(Box(form, 2).Visible);
+                Assert.False(Get<Label>(form, "lblname2").Visible);
+                Click(form, "btnUpdata");
+                Assert.Equal("字14：", Get<Label>(form, "lblname1").Text);
+                Assert.False(Box(form, 3).Visible);
+                form.Dispose();
+            }
+        });
+
+        [Fact]
         public void Exam_PagesThroughMoreThan26Words() => Child.Run(() =>
         {
             Reset();

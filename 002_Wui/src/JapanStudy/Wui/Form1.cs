@@ -3330,8 +3330,13 @@ namespace JapanStudy.Wui
 			}
 			else if(this.tabControl1.SelectedIndex==3)
 			{
-				setShow(0,1);
-				SetcmbPagItems(dts.DefaultView.Count,26);
+				if(v==2)
+					db.GetSelectTable(this.dts," and 日语汉字<>''");
+				if(doubleShow)
+					setShow(0,v,doubleShow);
+				else
+					setShow(0,v);
+				SetcmbPagItems(dts.DefaultView.Count,doubleShow?13:26);
 				if(timerBegin.Enabled)
 				{
 					view=true;
