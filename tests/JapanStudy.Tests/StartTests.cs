@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using JapanStudy.Wui;
 using Xunit;
@@ -28,6 +29,20 @@ namespace JapanStudy.Tests
                 Assert.Equal("第1课", tree.Nodes[2].Nodes[0].Text);
                 form.Dispose();
             }
+        });
+
+        [Fact]
+        public void Start_WithAnUnreadableWordFile_WarnsAndCloses() => Child.Run(() =>
+        {
+            Reset();
+            File.WriteAllText(Path.Combine(Child.Dir, "DataXml.ld"), "x");
+            using (Dialogs d = new Dialogs())
+            {
+                Form1 form = Start();
+                Assert.Equal(new[] { "读取失败！文件不存在或损坏！\n应用程序可能会丢失数据或无法启动！" }, d.Texts);
+                Assert.True(form.IsDisposed);
+            }
+            Assert.Equal("x", File.ReadAllText(Path.Combine(Child.Dir, "DataXml.ld")));
         });
     }
 }

@@ -2770,6 +2770,7 @@ namespace JapanStudy.Wui
 				MessageBox.Show(exp.Message+"\n应用程序可能会丢失数据或无法启动！","警告");
 				this.Close();
 				Application.Exit();
+				return;
 			}
 
 			try
