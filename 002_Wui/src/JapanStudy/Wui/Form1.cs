@@ -2667,6 +2667,7 @@ namespace JapanStudy.Wui
 			Form2 fm=new Form2();
 			fm.ShowDialog();
 			string str=fm.GetTreeName();
+			fm.Dispose();
 			if(!str.Equals(""))
 			{
 				this.treeViewSelected.SelectedNode.Nodes.Add(str);
@@ -2693,6 +2694,7 @@ namespace JapanStudy.Wui
 				fm.SetTreeName(this.treeViewSelected.SelectedNode.Text);
 				fm.ShowDialog();
 				string str=fm.GetTreeName();
+				fm.Dispose();
 				if(!str.Equals(""))
 				{
 					this.treeViewSelected.SelectedNode.Text=str;
