@@ -117,6 +117,7 @@ namespace JapanStudy.Modle
                 {
                     throw new Exception("音型不能为空");
                 }
+                if (value > 9 || value < 0) throw new Exception("音型只能为0到9");
             }
         }
         public string Remark 
