@@ -27,7 +27,7 @@ namespace JapanStudy.Wui
 
 		private bool doubleShow=false;
 		private int z;
-		private int aa=-1;
+		private int separatorIndex=-1;
 		private int k=0;
 		private System.Windows.Forms.TabPage tabPageSelect;
 		private System.Windows.Forms.Panel panel3;
@@ -2095,16 +2095,16 @@ namespace JapanStudy.Wui
 		}
 		private TreeNode[] GetNodes(string[] names)
 		{
-			aa++;
+			separatorIndex++;
 			TreeNode[] nodes=new TreeNode[names.Length];
 			for(int i=0;i<nodes.Length;i++)
 			{
-				if(names[i].IndexOf(this.chars[aa])>-1)
+				if(names[i].IndexOf(this.chars[separatorIndex])>-1)
 				{
-					string[] str=names[i].Split(this.chars[aa]);
+					string[] str=names[i].Split(this.chars[separatorIndex]);
 					nodes[i]=new TreeNode(str[0]);
-					aa++;
-					str=str[1].Split(this.chars[aa]);
+					separatorIndex++;
+					str=str[1].Split(this.chars[separatorIndex]);
 					nodes[i].Nodes.AddRange(GetNodes(str));
 
 				}
@@ -2113,7 +2113,7 @@ namespace JapanStudy.Wui
 					nodes[i]=new TreeNode(names[i]);
 				}
 			}
-			aa-=2;
+			separatorIndex-=2;
 			return nodes;
 		}
 
@@ -2122,17 +2122,17 @@ namespace JapanStudy.Wui
 			string str="";
 			if(tn.Nodes.Count>0)
 			{
-				aa++;
-				str+=tn.Text+chars[aa];
-				aa++;
+				separatorIndex++;
+				str+=tn.Text+chars[separatorIndex];
+				separatorIndex++;
 
 				for(int i=0;i<tn.Nodes.Count;i++)
 				{
 					str+=SetWriterTree(tn.Nodes[i]);
 					if(i+1!=tn.Nodes.Count)
-						str+=chars[aa];
+						str+=chars[separatorIndex];
 				}
-				aa-=2;
+				separatorIndex-=2;
 				
 			}
 			else
@@ -2718,7 +2718,7 @@ namespace JapanStudy.Wui
 				{
 					fe.WriterTree(names);
 				}
-				aa=-1;
+				separatorIndex=-1;
 				names=new string[treeViewSelected.Nodes[2].Nodes.Count];
 				for(int i=0;i<treeViewSelected.Nodes[2].Nodes.Count;i++)
 					if(i+1!=treeViewSelected.Nodes[2].Nodes.Count)
@@ -2783,14 +2783,14 @@ namespace JapanStudy.Wui
 			if(names!=null)
 			{
 				treeViewSelected.Nodes[1].Nodes.AddRange(this.GetNodes(names));//动态添加树结构，
-				this.aa=-1;//获得数组时动态添加数组元素，最后恢复数组元素的默认值
+				this.separatorIndex=-1;//获得数组时动态添加数组元素，最后恢复数组元素的默认值
 				
 			}
 			names=fe.GetTreeNodesLosson();
 			if(names!=null)
 			{
 				treeViewSelected.Nodes[2].Nodes.AddRange(this.GetNodes(names));
-				this.aa=-1;
+				this.separatorIndex=-1;
 			}
 			treeViewSelected.Nodes[0].ExpandAll();
 			
@@ -3311,7 +3311,7 @@ namespace JapanStudy.Wui
 				trvStudy.Nodes[0].Nodes.Clear();
 				trvStudy.Nodes[1].Nodes.Clear();
 				string[] names=new string[treeViewSelected.Nodes[1].Nodes.Count];
-				aa=-1;
+				separatorIndex=-1;
 				for(int i=0;i<treeViewSelected.Nodes[1].Nodes.Count;i++)
 					if(i+1!=treeViewSelected.Nodes[1].Nodes.Count)
 						names[i]=SetWriterTree(treeViewSelected.Nodes[1].Nodes[i]);
@@ -3319,7 +3319,7 @@ namespace JapanStudy.Wui
 						names[i]=SetWriterTree(treeViewSelected.Nodes[1].Nodes[i]);
 
 				trvStudy.Nodes[0].Nodes.AddRange(GetNodes(names));
-				aa=-1;
+				separatorIndex=-1;
 				names=new string[treeViewSelected.Nodes[2].Nodes.Count];
 				for(int i=0;i<treeViewSelected.Nodes[2].Nodes.Count;i++)
 					if(i+1!=treeViewSelected.Nodes[2].Nodes.Count)
@@ -3329,7 +3329,7 @@ namespace JapanStudy.Wui
 
 				trvStudy.Nodes[1].Nodes.AddRange(GetNodes(names));
 				lblShow();
-				aa=-1;
+				separatorIndex=-1;
 			}
 			else if(this.tabControl1.SelectedIndex==3)
 			{
