@@ -26,9 +26,9 @@ namespace JapanStudy.Wui
 		private System.Windows.Forms.DataGrid dataGridTab;
 
 		private bool doubleShow=false;
-		private int z;
+		private int examControlCount;
 		private int separatorIndex=-1;
-		private int k=0;
+		private int pageStart=0;
 		private System.Windows.Forms.TabPage tabPageSelect;
 		private System.Windows.Forms.Panel panel3;
 		private System.Windows.Forms.Panel panel4;
@@ -42,8 +42,8 @@ namespace JapanStudy.Wui
 		private System.Windows.Forms.Button btnType;
 		private System.Windows.Forms.Panel panel5;
 		private System.Windows.Forms.ImageList imageList1;
-		private int v=1;
-		private int type=3;
+		private int questionColumn=1;
+		private int answerColumn=3;
 		private int wordfor=0;
 		private string path;
 		private string[] names;
@@ -2017,7 +2017,7 @@ namespace JapanStudy.Wui
 		private void setShow(int i, int j)
 		{
 			DataView dv=this.dts.DefaultView;
-            for (int q = 0; q < z / 3; q++, i++)
+            for (int q = 0; q < examControlCount / 3; q++, i++)
             {
                 if (i<dts.DefaultView.Count)
                 {
@@ -2041,7 +2041,7 @@ namespace JapanStudy.Wui
 		{
 			DataView dv=this.dts.DefaultView;
 
-            for (int q = 0; q < z / 3; q += 2, i++)
+            for (int q = 0; q < examControlCount / 3; q += 2, i++)
             {
                 if (doubles)
                 {
@@ -2328,74 +2328,74 @@ namespace JapanStudy.Wui
 			if(e.Node.Parent!=null&&e.Node.Parent.Text=="请选择单词学习方式")
 			{
 				int i=e.Node.Index;
-				k=0;
+				pageStart=0;
 				switch(i)
 				{
 					case 0:
 						db.GetReplace(this.dts);
-						type=3;
-						v=1;
+						answerColumn=3;
+						questionColumn=1;
 						setShow(0,1);
 						doubleShow=false;
 						SetcmbPagItems(dts.DefaultView.Count,26);
 						break;
 					case 1:
 						db.GetReplace(this.dts);
-						type=2;
-						v=1;
+						answerColumn=2;
+						questionColumn=1;
 						setShow(0,1);
 						doubleShow=false;
 						SetcmbPagItems(dts.DefaultView.Count,26);
 						break;
 					case 2:
 						db.GetReplace(this.dts);
-						v=1;
+						questionColumn=1;
 						doubleShow=true;
 						setShow(0,1,doubleShow);
 						SetcmbPagItems(dts.DefaultView.Count,13);
 						break;
 					case 3:
 						db.GetSelectTable(this.dts," and 日语汉字<>''");
-						type=1;
-						v=2;
+						answerColumn=1;
+						questionColumn=2;
 						setShow(0,2);
 						doubleShow=false;
 						SetcmbPagItems(dts.DefaultView.Count,26);
 						break;
 					case 4:
 						db.GetSelectTable(this.dts," and 日语汉字<>''");
-						type=3;
-						v=2;
+						answerColumn=3;
+						questionColumn=2;
 						setShow(0,2);
 						doubleShow=false;
 						SetcmbPagItems(dts.DefaultView.Count,26);
 						break;
 					case 5:
 						db.GetSelectTable(this.dts," and 日语汉字<>''");
-						v=2;
+						questionColumn=2;
 						doubleShow=true;
 						setShow(0,2,doubleShow);
 						SetcmbPagItems(dts.DefaultView.Count,13);
 						break;
 					case 6:
 						db.GetReplace(this.dts);
-						type=1;
-						v=3;
+						answerColumn=1;
+						questionColumn=3;
 						setShow(0,3);
 						doubleShow=false;
 						SetcmbPagItems(dts.DefaultView.Count,26);
 						break;
 					case 7:
 						db.GetReplace(this.dts);
-						type=2;
-						v=3;
+						answerColumn=2;
+						questionColumn=3;
 						setShow(0,3);
 						doubleShow=false;
 						SetcmbPagItems(dts.DefaultView.Count,26);
 						break;
 					case 8:
 						db.GetReplace(this.dts);
-						v=3;
+						questionColumn=3;
 						doubleShow=true;
 						setShow(0,3,doubleShow);
 						SetcmbPagItems(dts.DefaultView.Count,13);
@@ -2408,19 +2408,19 @@ namespace JapanStudy.Wui
 			{
 				if(e.Node.Text.Equals("所有单词"))
 				{
-					if(v!=2)
+					if(questionColumn!=2)
 						dts.DefaultView.RowFilter="1=1";
 					else
 						dts.DefaultView.RowFilter="日语汉字 <> ''";
 
 					if(doubleShow)
 					{
-						setShow(0,v,doubleShow);
+						setShow(0,questionColumn,doubleShow);
 						SetcmbPagItems(dts.DefaultView.Count,13);
 					}
 					else
 					{
-						setShow(0,v);
+						setShow(0,questionColumn);
 						SetcmbPagItems(dts.DefaultView.Count,26);
 					}
 				}
@@ -2428,7 +2428,7 @@ namespace JapanStudy.Wui
 				{
 					try
 					{
-						if(v!=2)
+						if(questionColumn!=2)
 							db.GetByAll(dts,"单词类型",this.getNodeName(e.Node,e.Node.Text));
 						else
 							db.GetByAll(dts,"日语汉字<>'' and 单词类型",this.getNodeName(e.Node,e.Node.Text));
@@ -2441,12 +2441,12 @@ namespace JapanStudy.Wui
 					}
 					if(doubleShow)
 					{
-						setShow(0,v,doubleShow);
+						setShow(0,questionColumn,doubleShow);
 						SetcmbPagItems(dts.DefaultView.Count,13);
 					}
 					else
 					{
-						setShow(0,v);
+						setShow(0,questionColumn);
 						SetcmbPagItems(dts.DefaultView.Count,26);
 					}
 				}
@@ -2456,7 +2456,7 @@ namespace JapanStudy.Wui
 				//查询课程
 				try
 				{
-					if(v!=2)
+					if(questionColumn!=2)
 						db.GetByAll(dts,"课程",this.getNodeName(e.Node,e.Node.Text));
 					else
 						db.GetByAll(dts,"日语汉字<>'' and 课程",this.getNodeName(e.Node,e.Node.Text));
@@ -2468,12 +2468,12 @@ namespace JapanStudy.Wui
 				}
 				if(doubleShow)
 				{
-					setShow(0,v,doubleShow);
+					setShow(0,questionColumn,doubleShow);
 					SetcmbPagItems(dts.DefaultView.Count,13);
 				}
 				else
 				{
-					setShow(0,v);
+					setShow(0,questionColumn);
 					SetcmbPagItems(dts.DefaultView.Count,26);
 				}
 			}
@@ -2487,32 +2487,32 @@ namespace JapanStudy.Wui
 			int j;
 			if(!this.doubleShow)
 			{
-				j=k;
+				j=pageStart;
 				for(int i=0;i<arrUctxt.Count&&j<dv.Count;i++,j++)
-                    ((UserControltxt)arrUctxt[i]).Texts = dv[j][type].ToString();
+                    ((UserControltxt)arrUctxt[i]).Texts = dv[j][answerColumn].ToString();
 
 			}
 			else
 			{
-				j=k;
+				j=pageStart;
                 for (int i = 0; j < dv.Count && i < arrUctxt.Count; j++, i += 2)
                 {
                     if (((UserControltxt)arrUctxt[i]).Visible)
                     {
-                        if (v == 1)
+                        if (questionColumn == 1)
                         {
-                            ((UserControltxt)arrUctxt[i]).Texts = dv[j][v + 1].ToString();
-                            ((UserControltxt)arrUctxt[i + 1]).Texts = dv[j][v + 2].ToString();
+                            ((UserControltxt)arrUctxt[i]).Texts = dv[j][questionColumn + 1].ToString();
+                            ((UserControltxt)arrUctxt[i + 1]).Texts = dv[j][questionColumn + 2].ToString();
                         }
-                        else if (v == 2)
+                        else if (questionColumn == 2)
                         {
-                            ((UserControltxt)arrUctxt[i]).Texts = dv[j][v - 1].ToString();
-                            ((UserControltxt)arrUctxt[i + 1]).Texts = dv[j][v + 1].ToString();
+                            ((UserControltxt)arrUctxt[i]).Texts = dv[j][questionColumn - 1].ToString();
+                            ((UserControltxt)arrUctxt[i + 1]).Texts = dv[j][questionColumn + 1].ToString();
                         }
-                        else if (v == 3)
+                        else if (questionColumn == 3)
                         {
-                            ((UserControltxt)arrUctxt[i]).Texts = dv[j][v - 2].ToString();
-                            ((UserControltxt)arrUctxt[i + 1]).Texts = dv[j][v - 1].ToString();
+                            ((UserControltxt)arrUctxt[i]).Texts = dv[j][questionColumn - 2].ToString();
+                            ((UserControltxt)arrUctxt[i + 1]).Texts = dv[j][questionColumn - 1].ToString();
                         }
                     }
                 }
@@ -2524,7 +2524,7 @@ namespace JapanStudy.Wui
 		{
 			if(doubleShow)
 			{
-				if(k+13<this.dts.DefaultView.Count)
+				if(pageStart+13<this.dts.DefaultView.Count)
 				{
 					pag+=1;
 					cmbPag.SelectedIndex=pag;
@@ -2532,7 +2532,7 @@ namespace JapanStudy.Wui
 			}
 			else
 			{
-				if(k+26<this.dts.DefaultView.Count)
+				if(pageStart+26<this.dts.DefaultView.Count)
 				{
 					pag+=1;
 					cmbPag.SelectedIndex=pag;
@@ -2546,14 +2546,14 @@ namespace JapanStudy.Wui
 		{
 			int right=0;
 			int error=0;
-			int j=k;
+			int j=pageStart;
 			int q=0;
 			DataView dv=this.dts.DefaultView;
 			if(!doubleShow)
 			{
 				for(;q<26&&j<dv.Count;q++,j++)
 				{
-                    if (((UserControltxt)arrUctxt[q]).Texts.Equals(dv[j][type].ToString()))
+                    if (((UserControltxt)arrUctxt[q]).Texts.Equals(dv[j][answerColumn].ToString()))
                     {
                         ((Label)arrRorE[q]).Visible = true;
                         ((Label)arrRorE[q]).ImageIndex = 1;
@@ -2569,11 +2569,11 @@ namespace JapanStudy.Wui
 			}
 			else
 			{
-				for(j=k;j<dv.Count&&q<this.arrUctxt.Count;j++,q+=2)
+				for(j=pageStart;j<dv.Count&&q<this.arrUctxt.Count;j++,q+=2)
 				{
-					if(v==1)
+					if(questionColumn==1)
 					{
-                        if (((UserControltxt)arrUctxt[q]).Texts.Equals(dv[j][v + 1].ToString()) && ((UserControltxt)arrUctxt[q + 1]).Texts.Equals(dv[j][v + 2].ToString()))
+                        if (((UserControltxt)arrUctxt[q]).Texts.Equals(dv[j][questionColumn + 1].ToString()) && ((UserControltxt)arrUctxt[q + 1]).Texts.Equals(dv[j][questionColumn + 2].ToString()))
                         {
                             ((Label)arrRorE[q + 1]).Visible = true;
                             ((Label)arrRorE[q + 1]).ImageIndex = 1;
@@ -2586,9 +2586,9 @@ namespace JapanStudy.Wui
                             error++;
                         }
 					}
-					else if(v==2)
+					else if(questionColumn==2)
 					{
-                        if (((UserControltxt)arrUctxt[q]).Texts.Equals(dv[j][v - 1].ToString()) && ((UserControltxt)arrUctxt[q + 1]).Texts.Equals(dv[j][v + 1].ToString()))
+                        if (((UserControltxt)arrUctxt[q]).Texts.Equals(dv[j][questionColumn - 1].ToString()) && ((UserControltxt)arrUctxt[q + 1]).Texts.Equals(dv[j][questionColumn + 1].ToString()))
                         {
                             ((Label)arrRorE[q + 1]).Visible = true;
                             ((Label)arrRorE[q + 1]).ImageIndex = 1;
@@ -2603,9 +2603,9 @@ namespace JapanStudy.Wui
 
                         }
 					}
-					else if(v==3)
+					else if(questionColumn==3)
 					{
-                        if (((UserControltxt)arrUctxt[q]).Texts.Equals(dv[j][v - 2].ToString()) && ((UserControltxt)arrUctxt[q + 1]).Texts.Equals(dv[j][v - 1].ToString()))
+                        if (((UserControltxt)arrUctxt[q]).Texts.Equals(dv[j][questionColumn - 2].ToString()) && ((UserControltxt)arrUctxt[q + 1]).Texts.Equals(dv[j][questionColumn - 1].ToString()))
                         {
                             ((Label)arrRorE[q + 1]).Visible = true;
                             ((Label)arrRorE[q + 1]).ImageIndex = 1;
@@ -2822,8 +2822,8 @@ namespace JapanStudy.Wui
 			dgt.TextBox.GotFocus+=new EventHandler(TextBox_GotFocus);
 			dgt1.TextBox.GotFocus+=new EventHandler(TextBox_GotFocus_1);
 
-			this.z=this.panel8.Controls.Count;
-            for (int i = 0; i < z; i++)
+			this.examControlCount=this.panel8.Controls.Count;
+            for (int i = 0; i < examControlCount; i++)
             {
                 if (panel8.Controls[i].GetType() == lblresult.GetType() && i % 3 == 0)
                 {
@@ -3036,14 +3036,14 @@ namespace JapanStudy.Wui
 		{
 			if(doubleShow)
 			{
-				k=13*cmbPag.SelectedIndex;
-				setShow(k,v,doubleShow);
+				pageStart=13*cmbPag.SelectedIndex;
+				setShow(pageStart,questionColumn,doubleShow);
 				pag=cmbPag.SelectedIndex;
 			}
 			else
 			{
-				k=26*cmbPag.SelectedIndex;
-				setShow(k,v);
+				pageStart=26*cmbPag.SelectedIndex;
+				setShow(pageStart,questionColumn);
 				pag=cmbPag.SelectedIndex;
 			}
 		}
@@ -3333,12 +3333,12 @@ namespace JapanStudy.Wui
 			}
 			else if(this.tabControl1.SelectedIndex==3)
 			{
-				if(v==2)
+				if(questionColumn==2)
 					db.GetSelectTable(this.dts," and 日语汉字<>''");
 				if(doubleShow)
-					setShow(0,v,doubleShow);
+					setShow(0,questionColumn,doubleShow);
 				else
-					setShow(0,v);
+					setShow(0,questionColumn);
 				SetcmbPagItems(dts.DefaultView.Count,doubleShow?13:26);
 				if(timerBegin.Enabled)
 				{
