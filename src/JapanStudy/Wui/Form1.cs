@@ -2236,44 +2236,44 @@ namespace JapanStudy.Wui
 					label3.Text="";
 				}
 				int i=int.Parse(dv[wordfor][6].ToString());
-				string ii="";
+				string accentMark="";
 				switch(i)
 				{
 					case 0:
-						ii="◎";
+						accentMark="◎";
 						break;
 					case 1:
-						ii="①";
+						accentMark="①";
 						break;
 					case 2:
-						ii="②";
+						accentMark="②";
 						break;
 					case 3:
-						ii="③";
+						accentMark="③";
 						break;
 					case 4:
-						ii="④";
+						accentMark="④";
 						break;
 					case 5:
-						ii="⑤";
+						accentMark="⑤";
 						break;
 					case 6:
-						ii="⑥";
+						accentMark="⑥";
 						break;
 					case 7:
-						ii="⑦";
+						accentMark="⑦";
 						break;
 					case 8:
-						ii="⑧";
+						accentMark="⑧";
 						break;
 					case 9:
-						ii="⑨";
+						accentMark="⑨";
 						break;
 					default:
-						ii="";
+						accentMark="";
 						break;
 				}
-				label4.Text="["+dv[wordfor][4].ToString()+"]"+dv[wordfor][3].ToString()+ii;
+				label4.Text="["+dv[wordfor][4].ToString()+"]"+dv[wordfor][3].ToString()+accentMark;
 				label5.Text=dv[wordfor][7].ToString();
 			}
 		}
