@@ -2750,7 +2750,6 @@ namespace JapanStudy.Wui
 			fe=new FilesEncrypt(path);
 
 			DataTable dt=new DataTable("JapanWord");
-			DataColumn col=new DataColumn();
 			dt.Columns.Add("假名",typeof(string));
 			dt.Columns.Add("常用汉字",typeof(string));
 			dt.Columns.Add("汉语意思",typeof(string));
