@@ -3509,7 +3509,7 @@ namespace JapanStudy.Wui
 		private void textBox1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			e.Handled=e.KeyChar<'0'||e.KeyChar>'9';
-			if(e.KeyChar==(char)8)
+			if(e.KeyChar==(char)Keys.Back)
 				e.Handled=false;
 		}
 		#endregion
